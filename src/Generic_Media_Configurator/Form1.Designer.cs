@@ -1832,6 +1832,55 @@ namespace Generic_Media_Configurator
             Invoke(temp_Vode_Deleg);
         }
 
+        private unsafe void ProcessRcvd()
+        {
+            if (VERSION_UPGRADE_DATA_ARRAY == null)
+            {
+                Clear_Recieve_Data_Array();
+            }
+            // An answer can arrive in pieces, so each piece is added after the last.
+            Int32 Bytes_To_Read = Math.Min(PortConection.BytesToRead, VERSION_UPGRADE_DATA_ARRAY.Length - VERSION_UPGRADE_DATA_ARRAY_POSITION);
+            if (Bytes_To_Read > 0)
+            {
+                VERSION_UPGRADE_DATA_ARRAY_POSITION += PortConection.Read(VERSION_UPGRADE_DATA_ARRAY, VERSION_UPGRADE_DATA_ARRAY_POSITION, Bytes_To_Read);
+            }
+            Int32 Start = Array.IndexOf(VERSION_UPGRADE_DATA_ARRAY, PACKET_STARTED_CODE, 0, VERSION_UPGRADE_DATA_ARRAY_POSITION);
+            Int32 End = (Start < 0) ? -1 : Array.IndexOf(VERSION_UPGRADE_DATA_ARRAY, PACKET_FINISHED_CODE, Start, VERSION_UPGRADE_DATA_ARRAY_POSITION - Start);
+            if (End < 0)
+            {
+                return;
+            }
+            List<byte> Payload = new List<byte>();
+            for (Int32 counter = Start + 1; counter < End; counter += 1)
+            {
+                byte Data_Byte = VERSION_UPGRADE_DATA_ARRAY[counter];
+                if ((Data_Byte == PACKET_EVENT_CODE) && (counter + 1 < End))
+                {
+                    counter += 1;
+                    Data_Byte = VERSION_UPGRADE_DATA_ARRAY[counter];
+                    Data_Byte = (Data_Byte == 1) ? PACKET_STARTED_CODE : ((Data_Byte == 2) ? PACKET_FINISHED_CODE : PACKET_EVENT_CODE);
+                }
+                Payload.Add(Data_Byte);
+            }
+            Clear_Recieve_Data_Array();
+            byte[] Data = Payload.ToArray();
+            if (GotNCK(Data, Data.Length))
+            {
+                NackFlag = true;
+                return;
+            }
+            if ((COMMUNICATION_STATUS == (int)enCOMMUNICATION_STATUS.STATUS_PRODUCT_NAME) || (COMMUNICATION_STATUS == (int)enCOMMUNICATION_STATUS.STATUS_SAVE_CONFIG))
+            {
+                fixed (byte* Data_Pointer = Data)
+                {
+                    if (Check_Dallas_Is_Connected(Data_Pointer, Data.Length))
+                    {
+                        RECIEVE_ANSWER = Process_ACK_ID(Data, Data.Length);
+                    }
+                }
+            }
+        }
+
         private void NotAllowed(string msg)
         {
             Reset_Communication_Variabels();
@@ -3022,13 +3071,13 @@ namespace Generic_Media_Configurator
             Find_This_Text = Starlink_Massage.Text;
             Starlink_Massage.Text = "";
             Starlink_Massage.Text = (Find_This_Text);
-            for (; save_i < (Starlink_Massage.Text.LastIndexOf(Key_Word.Text)); )
+            for (; save_i <= (Starlink_Massage.Text.LastIndexOf(Key_Word.Text)); )
             {
                 Starlink_Massage.Find(Key_Word.Text, save_i, Starlink_Massage.TextLength, RichTextBoxFinds.MatchCase);
                 Starlink_Massage.SelectionBackColor = System.Drawing.Color.YellowGreen;
                 save_i = (Starlink_Massage.Text.IndexOf(Key_Word.Text, save_i) + 1);
             }
-            for (; iL < (Serials_Box.Text.LastIndexOf(Key_Word.Text)); )
+            for (; iL <= (Serials_Box.Text.LastIndexOf(Key_Word.Text)); )
             {
                 Serials_Box.Find(Key_Word.Text, iL, Serials_Box.TextLength, RichTextBoxFinds.MatchCase);
                 Serials_Box.SelectionBackColor = System.Drawing.Color.YellowGreen;

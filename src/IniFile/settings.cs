@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
-namespace IniFile
+namespace Generic_Media_Configurator.IniFile
 {
   internal class FILE_SETTINGS_INI
   {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Utils
+namespace Generic_Media_Configurator.Utils
 {
 	  /// <summary>
 	  /// One model year. The constructor leaves both strings empty and the list empty, so none of
