@@ -133,6 +133,15 @@ namespace Dallas_Media_Configurator.Tests
         }
 
         [Fact]
+        public void Firmware_info_and_section_names_are_cut_to_their_buffers()
+        {
+            File.WriteAllText(Path_Name, "[FIRMWARE_RELEASE_ONE]\nInfo=" + new string('x', 300) + "\n[FIRMWARE_RELEASE_TWO]\n");
+            VERSION_UPGRADE_INI firmware = new VERSION_UPGRADE_INI();
+            Assert.Equal(new string('x', 255), firmware.Get_Info(Path_Name));
+            Assert.Equal("FIRMWARE_RELEASE_ONE\0FIRMWARE_\0\0", System.Text.Encoding.ASCII.GetString(firmware.Get_File_Name(Path_Name)));
+        }
+
+        [Fact]
         public void Upgrade_progress_finds_the_numeric_block_range_and_the_elapsed_time()
         {
             File.WriteAllText(Path_Name, "[FW_A]\n11=0A\nCRC=ABCD\n12=0B\n10=0C\n[FW_B]\n1=0D\n99=0E\n");
