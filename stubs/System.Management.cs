@@ -17,7 +17,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects = new List<ManagementObject>();
 
@@ -25,9 +25,14 @@ namespace System.Management
         {
             return objects.GetEnumerator();
         }
+
+        // Holds no handle here.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         public ManagementObjectSearcher(string queryString)
         {
@@ -36,6 +41,11 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             return new ManagementObjectCollection();
+        }
+
+        // Holds no handle here.
+        public void Dispose()
+        {
         }
     }
 }

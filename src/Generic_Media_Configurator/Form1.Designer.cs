@@ -1533,13 +1533,14 @@ namespace Generic_Media_Configurator
                 {
                     try
                     {
-                        PortConection.PortName = Com_ID_ComboBox.Text;
+                        PortConection.PortName = VELRADOR_COM_NUM;
                         if (!PortConection.IsOpen)
                         {
                             PortConection.Open();
                         }
                         Thread.Sleep(500);
                         PortConection.Close();
+                        Com_ID_ComboBox.Items.Remove(VELRADOR_COM_NUM);
                         Com_ID_ComboBox.Items.Add(VELRADOR_COM_NUM);
                     }
                     catch (Exception)
@@ -1547,6 +1548,8 @@ namespace Generic_Media_Configurator
                     }
                 }
             }
+            moc.Dispose();
+            mos.Dispose();
             Int32 NumOfPorts = Com_ID_ComboBox.Items.Count;
             VELRADOR_Ports_Cnt = NumOfPorts;
             if (NumOfPorts > 0)
@@ -1829,11 +1832,16 @@ namespace Generic_Media_Configurator
         public void On_Data_Recieved(Object sender, SerialDataReceivedEventArgs e)
         {
             VoidDeleg temp_Vode_Deleg = new VoidDeleg(ProcessRcvd);
-            Invoke(temp_Vode_Deleg);
+            BeginInvoke(temp_Vode_Deleg);
         }
 
         private unsafe void ProcessRcvd()
         {
+            // Runs after the port's event, so Disconnect may have closed the port by now.
+            if (!PortConection.IsOpen)
+            {
+                return;
+            }
             if (VERSION_UPGRADE_DATA_ARRAY == null)
             {
                 Clear_Recieve_Data_Array();
@@ -2341,6 +2349,7 @@ namespace Generic_Media_Configurator
                         }
                         else
                         {
+                            Reset_Communication_Variabels();
                             Status_Label.Text = "Communication error please check connection";
                             MessageBox.Show("Communication error please check connection", "Dallas IDs To Starlink Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -2668,7 +2677,7 @@ namespace Generic_Media_Configurator
                     FileName = Path.GetFileName(fileArray[mainCounter]);
                     if (FileName.Equals("Black_white_list.exe") || FileName.Equals(" Black - white list.exe"))
                     {
-                        Temp_Array_Argv = Application.StartupPath + (@"\Black_white_list.exe");
+                        Temp_Array_Argv = fileArray[mainCounter];
                         Process.Start(Temp_Array_Argv);
                         gotit = 1;
                     }
@@ -3149,7 +3158,7 @@ namespace Generic_Media_Configurator
                 FileName = Path.GetFileName(fileArray[mainCounter]);
                 if (FileName.Equals("Black_white_list.exe") || FileName.Equals(" Black - white list.exe"))
                 {
-                    Temp_Array_Argv = Application.StartupPath + (@"\Black_white_list.exe");
+                    Temp_Array_Argv = fileArray[mainCounter];
                     Process.Start(Temp_Array_Argv);
                     gotit = 1;
                 }
@@ -3175,7 +3184,7 @@ namespace Generic_Media_Configurator
                 FileName = Path.GetFileName(fileArray[mainCounter]);
                 if (FileName.Equals("Black_white_list.exe") || FileName.Equals(" Black - white list.exe"))
                 {
-                    Temp_Array_Argv = Application.StartupPath + (@"\Black_white_list.exe");
+                    Temp_Array_Argv = fileArray[mainCounter];
                     Process.Start(Temp_Array_Argv);
                     gotit = 1;
                 }

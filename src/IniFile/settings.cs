@@ -280,14 +280,14 @@ namespace Generic_Media_Configurator.IniFile
         {
           if (!First_Parameter_In_Section)
           {
-            int First_Value = Convert.ToInt16(listStrLineElements[i]);
+            int First_Value = Convert.ToInt32(listStrLineElements[i]);
             Minimal_Value = First_Value;
             Maximal_Value = First_Value;
             First_Parameter_In_Section = true;
           }
           else
           {
-            int Current_Value = Convert.ToInt16(listStrLineElements[i]);
+            int Current_Value = Convert.ToInt32(listStrLineElements[i]);
             if (Current_Value < Minimal_Value)
               Minimal_Value = Current_Value;
             if (Current_Value > Maximal_Value)

@@ -62,14 +62,15 @@ namespace obvarex
 			// Tell the world how much data we are going to write.
 			webReq.ContentLength = postData.Length;
 
-			// Send the data to the server.
-			Stream requestStream = webReq.GetRequestStream();
-			// Rewinds the buffer, because the writes above left it positioned at the end.
-			postData.Seek(0, SeekOrigin.Begin);
-			int data = postData.ReadByte();
-			if (data != -1)
-				do { requestStream.WriteByte((byte)data); } while ((data = postData.ReadByte()) != -1);
-			requestStream.Close();
+			// Send the data to the server. The stream is closed even when a write fails.
+			using (Stream requestStream = webReq.GetRequestStream())
+			{
+				// Rewinds the buffer, because the writes above left it positioned at the end.
+				postData.Seek(0, SeekOrigin.Begin);
+				int data = postData.ReadByte();
+				if (data != -1)
+					do { requestStream.WriteByte((byte)data); } while ((data = postData.ReadByte()) != -1);
+			}
 		}
 
 		public class PostField

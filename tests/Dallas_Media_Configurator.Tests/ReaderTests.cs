@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -85,7 +86,7 @@ namespace Dallas_Media_Configurator.Tests
 
         /// <summary>
         /// Answers in two pieces, each handed on as the port's DataReceived would (Mono never
-        /// raises that event).
+        /// raises that event), and waits until the window has read it.
         /// </summary>
         private static void Answer(Window window, Reader reader, byte[] frame)
         {
@@ -95,6 +96,7 @@ namespace Dallas_Media_Configurator.Tests
                 reader.Send(piece);
                 window.Wait_For(() => port.BytesToRead == piece.Length);
                 window.Form.On_Data_Recieved(port, null);
+                window.Wait_For(() => port.BytesToRead == 0);
             }
         }
 
@@ -190,14 +192,26 @@ namespace Dallas_Media_Configurator.Tests
         }
 
         [Fact]
-        public void Disconnect_closes_the_port()
+        public void Disconnect_closes_the_port_while_the_reader_sends()
         {
             using (Reader reader = new Reader())
             using (Window window = new Window())
             {
                 Connect(window, reader);
+                SerialPort port = (SerialPort)window.Field("PortConection");
+                reader.Send(Frame(Second_Answer));
+                window.Wait_For(() => port.BytesToRead > 0);
+                // DataReceived comes on the port's own thread, and on Windows Close waits for
+                // that thread: the handler must not wait for the window.
+                Thread events = new Thread(() => window.Form.On_Data_Recieved(port, null));
+                events.Start();
+                bool handed_on = events.Join(5000);
+                window.Wait_For(() => !events.IsAlive);
+                Assert.True(handed_on, "DataReceived waited for the window");
                 window.Get<Button>("Disconnect_Button").PerformClick();
-                Assert.False(((SerialPort)window.Field("PortConection")).IsOpen);
+                Application.DoEvents();
+                Assert.False(port.IsOpen);
+                Assert.Empty(window.Messages);
                 Assert.Equal("The unit is disconnected", window.Status());
                 Assert.True(window.Get<Button>("Connect_Button").Enabled);
                 Assert.False(window.Get<Button>("Disconnect_Button").Enabled);

@@ -144,11 +144,13 @@ namespace Dallas_Media_Configurator.Tests
         [Fact]
         public void Upgrade_progress_finds_the_numeric_block_range_and_the_elapsed_time()
         {
-            File.WriteAllText(Path_Name, "[FW_A]\n11=0A\nCRC=ABCD\n12=0B\n10=0C\n[FW_B]\n1=0D\n99=0E\n");
+            File.WriteAllText(Path_Name, "[FW_A]\n11=0A\nCRC=ABCD\n12=0B\n10=0C\n[FW_B]\n1=0D\n65532=0E\n");
             VERSION_UPGRADE_PROGRESS progress = new VERSION_UPGRADE_PROGRESS(Path_Name, "FW_A");
             Assert.Equal(10, progress.Minimal_Value);
             Assert.Equal(12, progress.Maximal_Value);
             Assert.Equal("01:15", progress.Calculate_Total_Time(25, 5));
+            // Block numbers are 16-bit, so keys run past 32767.
+            Assert.Equal(65532, new VERSION_UPGRADE_PROGRESS(Path_Name, "FW_B").Maximal_Value);
         }
     }
 }

@@ -133,25 +133,29 @@ namespace Dallas_Media_Configurator.Tests
         [Fact]
         public void Keyboard_Code_List_starts_Black_white_list_or_says_it_is_missing()
         {
-            string program = Path.Combine(Application.StartupPath, "Black_white_list.exe");
             string marker = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             using (Window window = new Window())
             {
-                try
-                {
-                    window.Get<TabControl>("tabControl1").SelectedIndex = 1;
-                    Assert.Equal(new[] { "Attention: No Black_white_list.exe File  in " + Application.StartupPath }, window.Messages);
+                window.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.Equal(new[] { "Attention: No Black_white_list.exe File  in " + Application.StartupPath }, window.Messages);
 
-                    File.WriteAllText(program, "#!/bin/sh\ntouch " + marker + "\n");
-                    File.SetAttributes(program, (FileAttributes)unchecked((int)0x80000000 | (0x1ED << 16)));
-                    window.Get<Button>("button5").PerformClick();
-                    window.Wait_For(() => File.Exists(marker));
-                    Assert.Single(window.Messages);
-                }
-                finally
+                // Whichever of its two names the list program has, that file is started.
+                foreach (string name in new[] { "Black_white_list.exe", " Black - white list.exe" })
                 {
-                    File.Delete(program);
-                    File.Delete(marker);
+                    string program = Path.Combine(Application.StartupPath, name);
+                    try
+                    {
+                        File.WriteAllText(program, "#!/bin/sh\ntouch " + marker + "\n");
+                        File.SetAttributes(program, (FileAttributes)unchecked((int)0x80000000 | (0x1ED << 16)));
+                        window.Get<Button>("button5").PerformClick();
+                        window.Wait_For(() => File.Exists(marker));
+                        Assert.Single(window.Messages);
+                    }
+                    finally
+                    {
+                        File.Delete(program);
+                        File.Delete(marker);
+                    }
                 }
             }
         }
