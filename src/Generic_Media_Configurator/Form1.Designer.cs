@@ -198,15 +198,14 @@ namespace Generic_Media_Configurator
             }
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose (bool A_0)
+        protected override void Dispose (bool disposing)
         {
             //
             // Clean up any resources being used.
             //
-            if (!A_0)
+            if (!disposing)
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
                 return;
             }
             try

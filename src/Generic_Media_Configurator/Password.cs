@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Generic_Media_Configurator
@@ -132,8 +130,7 @@ namespace Generic_Media_Configurator
       base.Close();
     }
 
-    [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose(bool disposing)
     {
       if (!disposing)
         base.Dispose(false);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -15,7 +14,6 @@ namespace Generic_Media_Configurator.IniFile
       INI_Path = this.Get_INI_Path() ;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool Check_If_INI_File_Exist()
     {
       bool flag = File.Exists(INI_Path);
@@ -46,7 +44,6 @@ namespace Generic_Media_Configurator.IniFile
 	/// <summary>
 	/// Unlike the other settings classes, this never touches the disk and always reports true.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
     public bool Check_If_INI_File_Exist()
     {
       return true;
@@ -170,7 +167,6 @@ namespace Generic_Media_Configurator.IniFile
     /// Only the exact text "1" reads as true. The 10-char buffer keeps at most 9 characters, and
     /// anything else, including a missing key or file, gives false.
     /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool Get_Parameter_As_BOOL(string Parameter_Section, string Parameter_Key)
     {
       if (File.Exists(INI_Path)) {
@@ -210,7 +206,7 @@ namespace Generic_Media_Configurator.IniFile
     /// <summary>
     /// Writes "1" or "0", the only forms the BOOL reader distinguishes.
     /// </summary>
-    public void Write_BOOL_Parameter_To_Ini(string Section_Name, string Section_Key, [MarshalAs(UnmanagedType.U1)] bool Parameter_Value)
+    public void Write_BOOL_Parameter_To_Ini(string Section_Name, string Section_Key, bool Parameter_Value)
     {
       bool flag = true;
       if (Parameter_Value == flag)
@@ -219,7 +215,6 @@ namespace Generic_Media_Configurator.IniFile
         Module1.WritePrivateProfileString(Section_Name, Section_Key, "0", INI_Path);
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool Check_If_INI_File_Exist()
     {
       bool Result = File.Exists(INI_Path);
@@ -297,7 +292,6 @@ namespace Generic_Media_Configurator.IniFile
       }
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     private bool Check_If_Data_Is_Numeric(string Data)
     {
       for (int i = 0; i < Data.Length; i ++)
@@ -379,7 +373,6 @@ namespace Generic_Media_Configurator.IniFile
       return "";
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool Check_For_Match_Hardware(string INI_Path, int HardWareVersionMajor, int HardWareVersionMinor)
     {
       List<string> Sections_Names = Get_Sections_Names(INI_Path);
