@@ -16,8 +16,7 @@ namespace Generic_Media_Configurator.IniFile
 
     public bool Check_If_INI_File_Exist()
     {
-      bool flag = File.Exists(INI_Path);
-      return flag;
+      return File.Exists(INI_Path);
     }
 
     /// <summary>
@@ -174,12 +173,7 @@ namespace Generic_Media_Configurator.IniFile
         StringBuilder text = new StringBuilder(10);
         if (Module1.GetPrivateProfileString(Parameter_Section, Parameter_Key, null, text, 10, INI_Path) != 0) {
           try {
-            int result;
-            if (!(text.ToString() == "1"))
-              result = 0;
-            else
-              result = 1;
-            Result_BOOL = (result != 0);
+            Result_BOOL = text.ToString() == "1";
           }
           catch (Exception) {
             Result_BOOL = false;
@@ -194,8 +188,7 @@ namespace Generic_Media_Configurator.IniFile
 
     public void Write_INT_Parameter_To_Ini(string Section_Name, string Section_Key, int Parameter_Value)
     {
-      int num = Parameter_Value;
-      Module1.WritePrivateProfileString(Section_Name, Section_Key, num.ToString(), INI_Path);
+      Module1.WritePrivateProfileString(Section_Name, Section_Key, Parameter_Value.ToString(), INI_Path);
     }
 
     public void Write_String_Parameter_To_Ini(string Section_Name, string Section_Key, string Parameter_Value)
@@ -208,8 +201,7 @@ namespace Generic_Media_Configurator.IniFile
     /// </summary>
     public void Write_BOOL_Parameter_To_Ini(string Section_Name, string Section_Key, bool Parameter_Value)
     {
-      bool flag = true;
-      if (Parameter_Value == flag)
+      if (Parameter_Value)
         Module1.WritePrivateProfileString(Section_Name, Section_Key, "1", INI_Path);
       else
         Module1.WritePrivateProfileString(Section_Name, Section_Key, "0", INI_Path);
@@ -217,8 +209,7 @@ namespace Generic_Media_Configurator.IniFile
 
     public bool Check_If_INI_File_Exist()
     {
-      bool Result = File.Exists(INI_Path);
-      return Result;
+      return File.Exists(INI_Path);
     }
 
     /// <summary>
@@ -331,8 +322,7 @@ namespace Generic_Media_Configurator.IniFile
       {
         return "00";
       }
-      int num = TimeValue;
-      string Res_str = num.ToString();
+      string Res_str = TimeValue.ToString();
       if (Res_str.Length == 1)
       {
         return "0" + Res_str;
@@ -458,8 +448,7 @@ namespace Generic_Media_Configurator.IniFile
       else
       {
         StringBuilder text = new StringBuilder(600);
-        int num = Block;
-        if (Module1.GetPrivateProfileString(Section_Name, num.ToString(), "", text, 600, IniPath) != 0)
+        if (Module1.GetPrivateProfileString(Section_Name, Block.ToString(), "", text, 600, IniPath) != 0)
         {
           ini_data = text.ToString();
         }
@@ -506,23 +495,22 @@ namespace Generic_Media_Configurator.IniFile
     public byte[] ConvertToDataArray(int Block, string HexData)
     {
       byte[] arrayData = new byte[(HexData.Length >> 1) + 6];
-      int num = 0;
-      int num2 = 0;
-      int num3 = HexData.Length >> 1;
-      string hexHighByte = IntToHex(Block, 4);
-      string hexLowByte = IntToHex(num3 % 256, 2);
-      HexData = hexHighByte + hexLowByte + HexData;
+      int position = 0;
+      int checksum = 0;
+      int dataLength = HexData.Length >> 1;
+      string hexBlock = IntToHex(Block, 4);
+      string hexLength = IntToHex(dataLength % 256, 2);
+      HexData = hexBlock + hexLength + HexData;
       arrayData[0] = 123;
-      while (num < num3 + 3)
+      while (position < dataLength + 3)
       {
-        int num4 = Convert.ToInt16(HexData.Substring(num << 1, 2), 16);
-        int num5 = num + 1;
-        arrayData[num5] = (byte)num4;
-        num2 += num4;
-        num = num5;
+        int byteValue = Convert.ToInt16(HexData.Substring(position << 1, 2), 16);
+        position++;
+        arrayData[position] = (byte)byteValue;
+        checksum += byteValue;
       }
-      arrayData[num3 + 4] = (byte)(num2 % 256);
-      arrayData[num3 + 5] = 125;
+      arrayData[dataLength + 4] = (byte)(checksum % 256);
+      arrayData[dataLength + 5] = 125;
       return arrayData;
     }
 
@@ -532,8 +520,7 @@ namespace Generic_Media_Configurator.IniFile
     /// </summary>
     public string IntToHex(int Value, int Digits)
     {
-      int num = Value;
-      string Temp_str = num.ToString("X");
+      string Temp_str = Value.ToString("X");
       if (Temp_str.Length < Digits)
       {
         do
