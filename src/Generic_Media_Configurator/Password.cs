@@ -44,11 +44,9 @@ namespace Generic_Media_Configurator
 
     private void Dispose_Components()
     {
-      System.ComponentModel.Container container;
-      container = components;
-      if (container != null)
+      if (components != null)
 		{
-			container.Dispose();
+			components.Dispose();
 		}
     }
 
@@ -59,48 +57,38 @@ namespace Generic_Media_Configurator
       this.textBox1 = new TextBox();
       this.label1 = new Label();
       base.SuspendLayout();
-      Point location = new Point(91, 52);
-      this.Ok_Button.Location = location;
+      this.Ok_Button.Location = new Point(91, 52);
       this.Ok_Button.Name = "Ok_Button";
-      Size size = new Size(75, 23);
-      this.Ok_Button.Size = size;
+      this.Ok_Button.Size = new Size(75, 23);
       this.Ok_Button.TabIndex = 0;
       this.Ok_Button.Text = "Ok";
       this.Ok_Button.UseVisualStyleBackColor = true;
       this.Ok_Button.Click += Ok_Button_Click;
       this.Cancell_Button.DialogResult = DialogResult.Cancel;
-      Point location2 = new Point(172, 52);
-      this.Cancell_Button.Location = location2;
+      this.Cancell_Button.Location = new Point(172, 52);
       this.Cancell_Button.Name = "Cancell_Button";
-      Size size2 = new Size(75, 23);
-      this.Cancell_Button.Size = size2;
+      this.Cancell_Button.Size = new Size(75, 23);
       this.Cancell_Button.TabIndex = 1;
       this.Cancell_Button.Text = "Cancell";
       this.Cancell_Button.UseVisualStyleBackColor = true;
       this.Cancell_Button.Click += Cancell_Button_Click;
-      Point location3 = new Point(91, 26);
-      this.textBox1.Location = location3;
+      this.textBox1.Location = new Point(91, 26);
       this.textBox1.Name = "textBox1";
       this.textBox1.PasswordChar = '*';
-      Size size3 = new Size(156, 20);
-      this.textBox1.Size = size3;
+      this.textBox1.Size = new Size(156, 20);
       this.textBox1.TabIndex = 2;
       this.label1.AutoSize = true;
-      Point location4 = new Point(32, 29);
-      this.label1.Location = location4;
+      this.label1.Location = new Point(32, 29);
       this.label1.Name = "label1";
-      Size size4 = new Size(53, 13);
-      this.label1.Size = size4;
+      this.label1.Size = new Size(53, 13);
       this.label1.TabIndex = 3;
       this.label1.Text = "Password";
       base.AcceptButton = this.Ok_Button;
       base.AutoScaleDimensions = new SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
-      Color white = Color.White;
-      base.BackColor = white;
+      base.BackColor = Color.White;
       base.CancelButton = this.Cancell_Button;
-      Size size5 = new Size(329, 92);
-      base.ClientSize = size5;
+      base.ClientSize = new Size(329, 92);
       base.ControlBox = false;
       base.Controls.Add(this.label1);
       base.Controls.Add(this.textBox1);
