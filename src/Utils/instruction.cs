@@ -12,9 +12,8 @@ namespace Generic_Media_Configurator.Utils
     public string Car_Original_Data_From_File;
     public List<List<byte>> Canbus_Real_Data_Commands_List;
     public CAR_YEAR() {
-      string empty_string = "";
-      Car_Year_Name = empty_string;
-      Car_Original_Data_From_File = empty_string;
+      Car_Year_Name = "";
+      Car_Original_Data_From_File = "";
       Canbus_Real_Data_Commands_List = new List<List<byte>>() ;
     }
   }
