@@ -1353,11 +1353,9 @@ namespace Generic_Media_Configurator
 
         private void Clear_Recieve_Data_Array()
         {
-            Array myArray;
             if (VERSION_UPGRADE_DATA_ARRAY != null)
             {
-                myArray = VERSION_UPGRADE_DATA_ARRAY;
-                Array.Clear(myArray, 0, VERSION_UPGRADE_DATA_ARRAY.Length);
+                Array.Clear(VERSION_UPGRADE_DATA_ARRAY, 0, VERSION_UPGRADE_DATA_ARRAY.Length);
             }
             else
             {
@@ -1644,7 +1642,7 @@ namespace Generic_Media_Configurator
             byte counter = 8;
             do
             {
-                if (((byte)((CRC ^ v) & 1)) != 0)
+                if (((CRC ^ v) & 1) != 0)
                 {
                     CRC = (byte)(((CRC >> 1) ^ 140));
                 }
@@ -1773,39 +1771,32 @@ namespace Generic_Media_Configurator
 
         private void Insert_Enet3_Byte_Into_Array(ref byte[] DataArray, ref Int32 Array_Pointer, byte Data_Byte)
         {
-            byte[] local0;
-            Int32 arrayLoc1;
-            local0 = DataArray;
-            arrayLoc1 = Array_Pointer;
-            if ((arrayLoc1 < local0.Length))
+            if ((Array_Pointer < DataArray.Length))
             {
                 if ((Data_Byte == PACKET_EVENT_CODE))
                 {
-                    local0[arrayLoc1] = PACKET_EVENT_CODE;
-                    Array_Pointer = Array_Pointer + 1;
-                    Int32 arrayLoc2 = Array_Pointer;
-                    DataArray[arrayLoc2] = PACKET_EVENT_CODE;
+                    DataArray[Array_Pointer] = PACKET_EVENT_CODE;
+                    Array_Pointer += 1;
+                    DataArray[Array_Pointer] = PACKET_EVENT_CODE;
                     Array_Pointer += 1;
                 }
                 else if ((Data_Byte == PACKET_STARTED_CODE))
                 {
-                    local0[arrayLoc1] = PACKET_EVENT_CODE;
-                    Array_Pointer = Array_Pointer + 1;
-                    Int32 arrayLoc3 = Array_Pointer;
-                    DataArray[arrayLoc3] = 1;
+                    DataArray[Array_Pointer] = PACKET_EVENT_CODE;
+                    Array_Pointer += 1;
+                    DataArray[Array_Pointer] = 1;
                     Array_Pointer += 1;
                 }
                 else if ((Data_Byte == PACKET_FINISHED_CODE))
                 {
-                    local0[arrayLoc1] = PACKET_EVENT_CODE;
-                    Array_Pointer = Array_Pointer + 1;
-                    Int32 arrayLoc4 = Array_Pointer;
-                    DataArray[arrayLoc4] = 2;
+                    DataArray[Array_Pointer] = PACKET_EVENT_CODE;
+                    Array_Pointer += 1;
+                    DataArray[Array_Pointer] = 2;
                     Array_Pointer += 1;
                 }
                 else
                 {
-                    local0[arrayLoc1] = Data_Byte;
+                    DataArray[Array_Pointer] = Data_Byte;
                     Array_Pointer += 1;
                 }
             }
@@ -1830,8 +1821,7 @@ namespace Generic_Media_Configurator
 
         public void On_Data_Recieved(Object sender, SerialDataReceivedEventArgs e)
         {
-            VoidDeleg temp_Vode_Deleg = new VoidDeleg(ProcessRcvd);
-            BeginInvoke(temp_Vode_Deleg);
+            BeginInvoke(new VoidDeleg(ProcessRcvd));
         }
 
         private unsafe void ProcessRcvd()
@@ -1930,7 +1920,7 @@ namespace Generic_Media_Configurator
             byte[] Temp_Buffer = new byte[DataLength];
             for (counter = 0; (counter < DataLength); counter += 1)
             {
-                Temp_Buffer[counter] = *(byte*)((counter + DataArray));
+                Temp_Buffer[counter] = DataArray[counter];
             }
             return Temp_Buffer;
         }
@@ -2036,8 +2026,7 @@ namespace Generic_Media_Configurator
             string Data_Written = "";
             for (Current_Location = 1; (Current_Location < 31); Current_Location += 1)
             {
-                Byte Num = Data[Current_Location];
-                Data_Written += Num.ToString("X2");
+                Data_Written += Data[Current_Location].ToString("X2");
             }
             if (Data_Written == Temp_Read_Mem)
                 return true;
@@ -2153,20 +2142,17 @@ namespace Generic_Media_Configurator
             {
                 if ((Current_Location == 5))
                 {
-                    Byte Num = Data[12];
-                    dallas_id += Num.ToString("X2");
+                    dallas_id += Data[12].ToString("X2");
                 }
                 else
                 {
-                    Byte Num = Data[Current_Location];
-                    dallas_id += Num.ToString("X2");
+                    dallas_id += Data[Current_Location].ToString("X2");
                 }
             }
-            Byte Num2 = Data[5];
-            Dallas_ID_CRC.Text = Num2.ToString("X2");
+            Dallas_ID_CRC.Text = Data[5].ToString("X2");
             Dallas_ID.Text = dallas_id;
             Serials_Box.SelectedText = ("\n" + Dallas_ID.Text);
-            if (DataLength > ((int)(3)))
+            if (DataLength > 3)
             {
                 if ((Data[2] == 1))
                 {
@@ -2178,7 +2164,7 @@ namespace Generic_Media_Configurator
 
         private bool Process_Recieved_Parameters_Data(byte[] Data, Int32 DataLength)
         {
-            if ((DataLength > ((int)(3))))
+            if ((DataLength > 3))
             {
                 if ((Data[2] == ((int)(enMESSAGE_TYPE.MESSAGE_TYPE_GET_PARAM))))
                 {
@@ -2487,14 +2473,13 @@ namespace Generic_Media_Configurator
             
             if (PortConection.IsOpen == true)
             {
-                int Timer = Logo_Timer;
-                if (Timer == 0)
+                if (Logo_Timer == 0)
                 {
                     Logo_Timer = Timer_For_Rolling_logo;
                 }
                 else
                 {
-                    VELRADOR_Logo_Turning((int)Timer);
+                    VELRADOR_Logo_Turning(Logo_Timer);
                 }
             }
         }       
@@ -2639,7 +2624,7 @@ namespace Generic_Media_Configurator
                 if (Window_COUNTER > 0 && Window_COUNTER < 9)
                 {
                     Temp_Command = new List<byte>();
-                    Temp_Command.Add(((byte)(Window_COUNTER)));
+                    Temp_Command.Add(Window_COUNTER);
                     Temp_Command.Add(0);
                     Reset_Communication_Variabels();
                     lblMsg.Text = "";
@@ -2648,7 +2633,7 @@ namespace Generic_Media_Configurator
                     RECIEVE_ANSWER = false;
                     ASKED_VERSION_FOR_UPGRADE = false;
                     COMMUNICATION_STATUS = ((int)enCOMMUNICATION_STATUS.STATUS_WINKING_OPERATION);
-                    if (((Temp_Command != null) && (Temp_Command.Count > ((int)(0)))))
+                    if (((Temp_Command != null) && (Temp_Command.Count > 0)))
                         Send_Binary_Data_With_Enet3(Temp_Command, ((byte)(enMESSAGE_TYPE.MESSAGE_TYPE_WINKING_OPERATION)));
                     Window_COUNTER = ((byte)(Window_COUNTER << 1));
                 }
@@ -2704,7 +2689,7 @@ namespace Generic_Media_Configurator
             TIME_OUT_COUNTER = 100;
             ASKED_VERSION_FOR_UPGRADE = false;
             COMMUNICATION_STATUS = ((int)enCOMMUNICATION_STATUS.STATUS_WINKING_OPERATION);
-            if (((Temp_Command != null) && (Temp_Command.Count > ((int)(0)))))
+            if (((Temp_Command != null) && (Temp_Command.Count > 0)))
                 Send_Binary_Data_With_Enet3(Temp_Command, ((byte)(enMESSAGE_TYPE.MESSAGE_TYPE_WINKING_OPERATION)));
 
         }
@@ -2842,8 +2827,7 @@ namespace Generic_Media_Configurator
                         counter2 += 1;
                     }
                 }
-                Int32 T_Int = counter2;
-                NumberOf_IDs.Text = T_Int.ToString();
+                NumberOf_IDs.Text = counter2.ToString();
             }
             else
             {
@@ -2909,8 +2893,7 @@ namespace Generic_Media_Configurator
                     }
                     else
                     {
-                        Int32 T_Int = counter2;
-                        NumberOf_IDs.Text = T_Int.ToString() ;                        
+                        NumberOf_IDs.Text = counter2.ToString() ;                        
                     }          
                 }
             }
@@ -3054,9 +3037,7 @@ namespace Generic_Media_Configurator
                 isUpdatingText = false;
 
                 // Display the number of unique Dallas IDs
-                int T_Int;
-                T_Int = deduplicatedCount;
-                Inserted_IDs.Text = T_Int.ToString();
+                Inserted_IDs.Text = deduplicatedCount.ToString();
 
                 // Set cursor at the end and scroll to it
                 Serials_Box.SelectionStart = Serials_Box.Text.Length;
