@@ -951,7 +951,7 @@ namespace Generic_Media_Configurator
             this.ASK_ID_button.TabIndex = 74;
             this.ASK_ID_button.Text = "Add Dallas ID";
             this.ASK_ID_button.UseVisualStyleBackColor = false;
-            this.ASK_ID_button.Click += new System.EventHandler(this.button10_Click_1);
+            this.ASK_ID_button.Click += new System.EventHandler(this.ASK_ID_button_Click);
             // 
             // groupBox2
             // 
@@ -2486,14 +2486,14 @@ namespace Generic_Media_Configurator
 
         private void btnBurnInfo_Click(object sender, EventArgs e)
         {
-            const Int32 LastIndexInArray = 0;
+            const Int32 FirstIndexInArray = 0;
             Int32 counter;
             String tempStr;
             IniFile.VERSION_UPGRADE_INI ini = new IniFile.VERSION_UPGRADE_INI();
             string Details = ini.Get_Info(Vesrion_Upgrade_File_Name);
             tempStr = "";
             string[] strAfgSplit = Details.Split('|');
-            for (counter = LastIndexInArray; (counter < strAfgSplit.Length); counter += 1)
+            for (counter = FirstIndexInArray; (counter < strAfgSplit.Length); counter += 1)
             {
                 tempStr += (strAfgSplit[counter] + "\n");
             }
@@ -2721,7 +2721,7 @@ namespace Generic_Media_Configurator
 
         }
 
-        private void button10_Click_1(object sender, EventArgs e)
+        private void ASK_ID_button_Click(object sender, EventArgs e)
         {
             bool Send_Data_OK = true;
             if (Validate_Gui_Data() == Send_Data_OK)
